@@ -1,0 +1,8 @@
+namespace PressEditor
+{
+    public enum EZoneLocation
+	{
+		GEAR = 1,
+		OPERATOR = 2
+	}
+}

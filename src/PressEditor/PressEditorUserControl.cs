@@ -5,8 +5,6 @@ using System.Data;
 using PressLibrary;
 using PressLibrary.KeyWidths;
 using System.Windows.Forms;
-using PressLibrary.ColorImetrics;
-using PressLibrary.Legacy_Utilities;
 using XRite.Localization;
 using XRite.Utility;
 using XRite.Utility.Units;
@@ -14,7 +12,6 @@ using XRite.UI;
 using XRite.Help;
 using XRite.UI.Scalable.Control;
 using XRite.UI.TigerStudio;
-using Util.Units;
 
 namespace PressEditor
 {

@@ -9,11 +9,11 @@ namespace PressEditor.UI
 	/// <summary>
 	/// Summary description for PnlInkWellTopBottom.
 	/// </summary>
-	public class PnlInkWellTopBottom : AlraLio.UI.Scalable.Control.ScalablePanel
+	public class PnlInkWellTopBottom : XRite.UI.Scalable.Control.ScalablePanel
 	{
-    private AlraLio.UI.Scalable.Control.ScalablePictureBox _pnlInkWellTop;
-    private AlraLio.UI.Scalable.Control.ScalablePictureBox _pnlInkWellBottom;
-    private AlraLio.UI.Scalable.Control.ScalableLabel m_lblInkWellNumber;
+    private XRite.UI.Scalable.Control.ScalablePictureBox _pnlInkWellTop;
+    private XRite.UI.Scalable.Control.ScalablePictureBox _pnlInkWellBottom;
+    private XRite.UI.Scalable.Control.ScalableLabel m_lblInkWellNumber;
 
     public PnlInkWellTopBottom()
 		{
@@ -50,9 +50,9 @@ namespace PressEditor.UI
 		private void InitializeComponent()
 		{
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PnlInkWellTopBottom));
-      this.m_lblInkWellNumber = new AlraLio.UI.Scalable.Control.ScalableLabel();
-      this._pnlInkWellTop = new AlraLio.UI.Scalable.Control.ScalablePictureBox();
-      this._pnlInkWellBottom = new AlraLio.UI.Scalable.Control.ScalablePictureBox();
+      this.m_lblInkWellNumber = new XRite.UI.Scalable.Control.ScalableLabel();
+      this._pnlInkWellTop = new XRite.UI.Scalable.Control.ScalablePictureBox();
+      this._pnlInkWellBottom = new XRite.UI.Scalable.Control.ScalablePictureBox();
       ((System.ComponentModel.ISupportInitialize)(this._pnlInkWellTop)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this._pnlInkWellBottom)).BeginInit();
       this.SuspendLayout();
@@ -66,8 +66,8 @@ namespace PressEditor.UI
       this.m_lblInkWellNumber.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(91)))), ((int)(((byte)(91)))), ((int)(((byte)(91)))));
       this.m_lblInkWellNumber.Name = "m_lblInkWellNumber";
       this.m_lblInkWellNumber.PaintBorder = false;
-      this.m_lblInkWellNumber.AlraLioFontSize = AlraLio.UI.EFontSize.Normal1x;
-      this.m_lblInkWellNumber.AlraLioFontType = AlraLio.UI.EFontType.Normal;
+      this.m_lblInkWellNumber.XRiteFontSize = XRite.UI.EFontSize.Normal1x;
+      this.m_lblInkWellNumber.XRiteFontType = XRite.UI.EFontType.Normal;
       // 
       // _pnlInkWellTop
       // 

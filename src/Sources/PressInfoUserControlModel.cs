@@ -23,8 +23,8 @@ namespace PressEditor
     private readonly IInkWellsCalculator m_inkWellsCalculator;
     private readonly ATS2IniFile _ats2INIFile;
 
-    public event AlraLio.Utility.GenericEventHandler UpdateDataEvent;
-    public event AlraLio.Utility.GenericEventHandler InkWellLimitsChangedEvent;
+    public event XRite.Utility.GenericEventHandler UpdateDataEvent;
+    public event XRite.Utility.GenericEventHandler InkWellLimitsChangedEvent;
 
     public PressInfoUserControlModel(
       IPressInformationModel pressData, 
@@ -53,7 +53,7 @@ namespace PressEditor
 
     private void DialogDataChanged()
     {
-      AlraLio.Utility.GenericEventHandlerHelper.FireEvent(UpdateDataEvent);
+      XRite.Utility.GenericEventHandlerHelper.FireEvent(UpdateDataEvent);
     }
 
     public virtual int MaxInkUnitsPerSide
@@ -106,7 +106,7 @@ namespace PressEditor
       {
         m_pressType = value;
         m_inkWellsCalculator.SetPressType(value);
-        AlraLio.Utility.GenericEventHandlerHelper.FireEvent(InkWellLimitsChangedEvent);
+        XRite.Utility.GenericEventHandlerHelper.FireEvent(InkWellLimitsChangedEvent);
       }
     }
 

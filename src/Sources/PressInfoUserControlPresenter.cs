@@ -21,8 +21,8 @@ namespace PressEditor
 
       m_view.NumberInkUnitsChanged += new System.Action(InkValueChangedEventHandler);
       m_view.PressTypeSelected     += new System.Action<EPressType>(PressTypeChanged);
-      m_model.UpdateDataEvent      += new AlraLio.Utility.GenericEventHandler(UpdateDataFromUser);
-      m_model.InkWellLimitsChangedEvent += new AlraLio.Utility.GenericEventHandler(UpdateInkWellLimits);
+      m_model.UpdateDataEvent      += new XRite.Utility.GenericEventHandler(UpdateDataFromUser);
+      m_model.InkWellLimitsChangedEvent += new XRite.Utility.GenericEventHandler(UpdateInkWellLimits);
 
       m_view.ItemName = m_model.Name;
       m_view.PressType = m_model.PressType;

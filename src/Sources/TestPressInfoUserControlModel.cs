@@ -2,7 +2,7 @@ using NUnit.Framework;
 using Rhino.Mocks;
 using System.Windows.Forms;
 using ATSIICore;
-using AlraLio.Utility;
+using XRite.Utility;
 
 namespace PressEditor
 {
@@ -20,7 +20,7 @@ namespace PressEditor
     private PressInterface.IPress   press;
     private IPressInformationModel  info;
 
-    private AlraLio.Utility.EventCatcher updateCatcher;
+    private XRite.Utility.EventCatcher updateCatcher;
 
     private global::Rhino.Mocks.Interfaces.IEventRaiser updateDataEventRaiser;
 
@@ -59,6 +59,8 @@ namespace PressEditor
       mocks.ReplayAll();
 
       target = new PressInfoUserControlModel(info, press, inks, iniFileMock);
+      updateCatcher = new EventCatcher();
+      target.UpdateDataEvent += updateCatcher.Catch;
     }
 
     [Test]

@@ -1,4 +1,4 @@
-using AlraLio.Utility;
+using XRite.Utility;
 using PressInterface;
 using NUnit.Framework;
 using System.Windows.Forms;
@@ -13,8 +13,18 @@ namespace PressEditor
   {
     private PressInformationModel	    target;
 
-    private AlraLio.Utility.EventCatcher nextPageCatcher;
-    private AlraLio.Utility.EventCatcher updateCatcher;
+    private XRite.Utility.EventCatcher nextPageCatcher;
+    private XRite.Utility.EventCatcher updateCatcher;
+
+    [SetUp]
+    public void SetUp()
+    {
+      target = new PressInformationModel();
+      nextPageCatcher = new EventCatcher();
+      updateCatcher = new EventCatcher();
+      target.AdvanceToNextPageEvent += nextPageCatcher.Catch;
+      target.UpdateDataEvent += updateCatcher.Catch;
+    }
 
     [TearDown]
     public void TearDown()

@@ -1,6 +1,6 @@
 using System;
 using System.Collections;
-using AlraLio.Utility.Units;
+using XRite.Utility.Units;
 
 namespace PressEditor
 {

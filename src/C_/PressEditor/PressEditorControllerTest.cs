@@ -1,6 +1,6 @@
 using System;
 using NUnit.Framework;
-using AlraLio.Utility.Units;
+using XRite.Utility.Units;
 using PressInterface;
 
 
@@ -360,7 +360,7 @@ namespace PressEditor
                 }
             }
 
-            public class UnitMock : AlraLio.Utility.Units.IUnit
+            public class UnitMock : XRite.Utility.Units.IUnit
             {
                 #region IUnit Members
 
@@ -374,7 +374,7 @@ namespace PressEditor
                     return "";
                 }
 
-                public AlraLio.Utility.Units.IUnit getMetricImperialEquivalent()
+                public XRite.Utility.Units.IUnit getMetricImperialEquivalent()
                 {
                     return null;
                 }

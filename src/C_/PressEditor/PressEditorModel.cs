@@ -115,7 +115,7 @@ namespace PressEditor
         {
             switch (m_press.GetPressType())
             {
-                case PressInterface.EPressType.PERFECTING:
+                case PressInterface.EPressType.NON_PERFECTING:
                     return GetTPressInkWellInfoNoTumbler(false);
                 case PressInterface.EPressType.NORMAL_PERFECTING:
                     return GetTPressInkWellInfoWithTumbler(true);

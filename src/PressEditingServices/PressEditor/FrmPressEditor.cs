@@ -5,7 +5,6 @@ using ATSIICore.Help;
 using XRite.UI.Scalable.Control;
 using XRite.UI.TigerStudio;
 using XRite.UI.TigerStudio.Buttons;
-using XRite.UI.TigerStudio.Panels;
 
 namespace PressEditor
 {

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using AlraLio.Utility;
+using XRite.Utility;
 
 namespace PressEditor
 {

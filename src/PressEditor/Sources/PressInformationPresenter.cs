@@ -1,6 +1,6 @@
 using System;
 using GenericGUI;
-using AlraLio.Utility;
+using XRite.Utility;
 
 namespace PressEditor
 {

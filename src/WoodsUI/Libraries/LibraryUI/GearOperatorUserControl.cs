@@ -3,9 +3,8 @@ using System.Text;
 using System.Drawing;
 using PressLibrary;
 using XRite.UI;
-using XRite.UI.Scalable.Forms;
-using XRite.UI.Forms;
 using XRite.UI.Scalable.Control;
+using XRite.UI.TigerStudio.Buttons;
 
 namespace PressEditor
 {
@@ -145,8 +144,8 @@ namespace PressEditor
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(GearOperatorUserControl));
             this.m_lbl1To30 = new XRite.UI.Scalable.Control.ScalableLabel();
-            this.m_rb30To1 = new XRite.UI.Scalable.Control.BtnRadio();
-            this.m_rb1To30 = new XRite.UI.Scalable.Control.BtnRadio();
+            this.m_rb30To1 = new XRite.UI.TigerStudio.Buttons.BtnRadio();
+            this.m_rb1To30 = new XRite.UI.TigerStudio.Buttons.BtnRadio();
             this.m_lbl30To1 = new XRite.UI.Scalable.Control.ScalableLabel();
             this.SuspendLayout();
             // 

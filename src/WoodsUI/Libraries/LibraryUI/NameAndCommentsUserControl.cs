@@ -1,5 +1,4 @@
 using XRite.UI;
-using XRite.UI.Forms;
 using XRite.UI.Scalable.Control;
 
 namespace LibraryUI

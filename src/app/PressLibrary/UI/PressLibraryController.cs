@@ -16,7 +16,6 @@ using ATSIICore;
 using ATSIICore.Editors;
 using ATSIICore.Library;
 using ATSIICore.Library.Model;
-using ATSIICore.Util;
 
 using GenericGUI;
 
@@ -28,7 +27,6 @@ using Rhino.Mocks;
 
 using XRite.UI.TigerStudio;
 using XRite.UI.TigerStudio.Buttons;
-using XRite.UI.TigerStudio.Dialogs;
 
 namespace PressLibrary.UI
 {

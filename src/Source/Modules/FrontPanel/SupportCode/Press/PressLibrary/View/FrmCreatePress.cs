@@ -114,7 +114,7 @@ namespace PressLibrary.View
 
                 if (_rdReversePerfecting.Selected)
                 {
-                    return EPressType.SUPER_PERFECTING;
+                    return EPressType.ePressTypeReversePerfecting;
                 }
 
                 if (_rdBlanketToBlanket.Selected)
@@ -142,7 +142,7 @@ namespace PressLibrary.View
                         _rdReversePerfecting.Selected = false;
                         _rdBlanketToBlanket.Selected = false;
                     }
-                    else if (value == EPressType.SUPER_PERFECTING)
+                    else if (value == EPressType.ePressTypeReversePerfecting)
                     {
                         _rdNonPerfecting.Selected = false;
                         _rdPerfecting.Selected = false;
@@ -232,15 +232,15 @@ namespace PressLibrary.View
         {
             PressType = EPressType.PERFECTING_END_OVER;
 
-            FirePressTypeSelected(_perfectingStartOnBottomNumber == 0 ? EPressType.PERFECTING_END_OVER : EPressType.SUPER_PERFECTING);
+            FirePressTypeSelected(_perfectingStartOnBottomNumber == 0 ? EPressType.PERFECTING_END_OVER : EPressType.ePressTypeReversePerfecting);
         }
 
        
         private void OnReversePerfectingSelected(object sender, EventArgs e)
         {
-            PressType = EPressType.SUPER_PERFECTING;
+            PressType = EPressType.ePressTypeReversePerfecting;
 
-            FirePressTypeSelected(_perfectingStartOnBottomNumber == 0 ? EPressType.SUPER_PERFECTING : EPressType.PERFECTING_END_OVER);
+            FirePressTypeSelected(_perfectingStartOnBottomNumber == 0 ? EPressType.ePressTypeReversePerfecting : EPressType.PERFECTING_END_OVER);
         }
 
 

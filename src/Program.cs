@@ -1,0 +1,9 @@
+namespace PressLibrary
+{
+    public static class Program
+    {
+        public static void Main(string[] args)
+        {
+        }
+    }
+}

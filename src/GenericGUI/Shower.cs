@@ -22,7 +22,15 @@ namespace GenericGUI
         /// <summary>Shows the form as a modal dialog.</summary>
         public virtual DialogResult PopupDialogAndBlock(Form form)
         {
-            return form.ShowDialog(Parent);
+            DialogResult result = form.ShowDialog(Parent);
+
+            // Mono leaves the parent disabled when a dialog disposes itself while shown, as the Press Editor does.
+            Control parent = Parent as Control;
+            if (parent != null)
+            {
+                parent.Enabled = true;
+            }
+            return result;
         }
 
         public virtual void PopupErrorMessageBox(Exception e)

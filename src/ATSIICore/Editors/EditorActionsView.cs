@@ -42,7 +42,7 @@ namespace ATSIICore.Editors
             Button button = new Button();
             button.Text = text;
             button.Name = "m_btn" + text;
-            button.Size = new Size(110, 38);
+            button.Size = new Size(100, 38);
             button.Click += onClick;
             Controls.Add(button);
             return button;

@@ -1,9 +1,0 @@
-namespace PressLibrary
-{
-    public static class Program
-    {
-        public static void Main(string[] args)
-        {
-        }
-    }
-}

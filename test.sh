@@ -4,7 +4,7 @@ set -uo pipefail
 cd "$(dirname "$0")"
 dotnet build src/PressLibrary.csproj -nologo -v q || exit 1
 out=$(mktemp)
-xvfb-run -a nunit-console -nologo -noresult src/bin/Debug/net48/PressLibrary.exe 2>&1 | tee "$out"
+timeout 900 xvfb-run -a nunit-console -nologo -noresult src/bin/Debug/net48/PressLibrary.exe 2>&1 | tee "$out"
 totals=$(grep -m1 "^Tests run:" "$out")
 rm -f "$out"
 run=$(echo "$totals" | sed -E 's/.*Tests run: ([0-9]+).*/\1/')

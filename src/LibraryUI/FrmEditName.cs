@@ -68,6 +68,12 @@ namespace LibraryUI
             this.DialogResult = DialogResult.Cancel;
         }
 
+        protected override void OnHelpClicked(object sender, EventArgs e)
+        {
+            base.OnHelpClicked(sender, e);
+            ATSIICore.Help.HelpHelper.CreateHelpEvent(this.GetType(), this, "LibraryUI\\EditName.htm").DisplayHelpDialog();
+        }
+
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             if (keyData == Keys.Enter && m_edtbxName.ContainsFocus)

@@ -66,6 +66,13 @@ namespace PressEditor
         }
 
         [Test]
+        public void TestHelpShowsTheHelpOfThePressEditor()
+        {
+            Open(PressFactory.Create("P", "", EPressType.CMYK, 6, 30, 30, 20, true, true, 3));
+            Assert.AreEqual("Help", TestUser.ClickAndCloseDialog(TestUser.Find(m_form, "m_btnHelp")));
+        }
+
+        [Test]
         public void TestSaveWritesTheKeyOrderingOfASuperPerfectingPress()
         {
             Open(PressFactory.Create("SP", "", EPressType.SUPER_PERFECTING, 8, 30, 30, 20, true, true, -1));

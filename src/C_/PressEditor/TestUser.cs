@@ -19,6 +19,28 @@ namespace PressEditor
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
 
+        /// <summary>Clicks the button, then closes the dialog it opens; returns the dialog's title.</summary>
+        public static string ClickAndCloseDialog(Control button)
+        {
+            string title = null;
+            Timer timer = new Timer();
+            timer.Interval = 200;
+            timer.Tick += delegate
+            {
+                Form dialog = Application.OpenForms[Application.OpenForms.Count - 1];
+                if (dialog != button.FindForm())
+                {
+                    timer.Stop();
+                    title = dialog.Text;
+                    dialog.Close();
+                }
+            };
+            timer.Start();
+            Click(button);
+            timer.Dispose();
+            return title;
+        }
+
         /// <summary>Types the text into the box, then leaves it.</summary>
         public static void Type(Control box, string text)
         {

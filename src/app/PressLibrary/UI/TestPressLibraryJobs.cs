@@ -210,6 +210,20 @@ namespace PressLibrary.UI
         }
 
         [Test]
+        public void TestHelpInTheCreateDialog()
+        {
+            Start();
+            Answer(new Action<Form>(form =>
+            {
+                form.Show();
+                Assert.AreEqual("Help", TestUser.ClickAndCloseDialog(form.Controls["m_btnHelp"]));
+                TestUser.Click(TestUser.Find(form, "m_btnCancel"));
+            }));
+            m_actions.ClickCreate();
+            Assert.AreEqual("Taken", Listed());
+        }
+
+        [Test]
         public void TestLaunchCreateSequenceCreatesASuperPerfectingPressWithAnEvenInkCount()
         {
             Start();

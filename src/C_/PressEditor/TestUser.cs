@@ -27,12 +27,15 @@ namespace PressEditor
             timer.Interval = 200;
             timer.Tick += delegate
             {
-                Form dialog = Application.OpenForms[Application.OpenForms.Count - 1];
-                if (dialog != button.FindForm())
+                foreach (Form dialog in Application.OpenForms)
                 {
-                    timer.Stop();
-                    title = dialog.Text;
-                    dialog.Close();
+                    if (dialog.Modal && dialog != button.FindForm())
+                    {
+                        timer.Stop();
+                        title = dialog.Text;
+                        dialog.Close();
+                        return;
+                    }
                 }
             };
             timer.Start();

@@ -12,11 +12,12 @@ namespace ATSIICore
 
         public override INIFile CreateINIFileWithSpecifiedDirectory(string directory, string fileName)
         {
+            string key = directory + "/" + fileName;
             INIFile file;
-            if (!m_files.TryGetValue(directory + "/" + fileName, out file))
+            if (!m_files.TryGetValue(key, out file))
             {
                 file = new INIFile(null);
-                m_files[directory + "/" + fileName] = file;
+                m_files[key] = file;
             }
             return file;
         }

@@ -47,17 +47,23 @@ namespace PressInterface
 
             EPressType pressType = (EPressType)Enum.Parse(typeof(EPressType), iniFile.GetString(INI_SECTION, "Type", "CMYK"), true);
             int inkUnits = iniFile.GetInt(INI_SECTION, "InkUnits", 8);
-            double zoneWidth = double.Parse(iniFile.GetString(INI_SECTION, "ZoneWidth", "35"), CultureInfo.InvariantCulture);
+            double zoneWidth = GetDouble(iniFile, "ZoneWidth", 35);
             return Create(name,
                           iniFile.GetString(INI_SECTION, "Comments", ""),
                           pressType,
                           inkUnits,
                           zoneWidth,
-                          double.Parse(iniFile.GetString(INI_SECTION, "AlleyZoneWidth", zoneWidth.ToString(CultureInfo.InvariantCulture)), CultureInfo.InvariantCulture),
+                          GetDouble(iniFile, "AlleyZoneWidth", zoneWidth),
                           iniFile.GetInt(INI_SECTION, "ZoneCount", 30),
                           bool.Parse(iniFile.GetString(INI_SECTION, "TopZoneAscending", "true")),
                           bool.Parse(iniFile.GetString(INI_SECTION, "BottomZoneAscending", "true")),
                           iniFile.GetInt(INI_SECTION, "TumblerLocation", inkUnits / 2));
+        }
+
+        private static double GetDouble(INIFile iniFile, string key, double defaultValue)
+        {
+            string value = iniFile.GetString(INI_SECTION, key, null);
+            return value == null ? defaultValue : double.Parse(value, CultureInfo.InvariantCulture);
         }
     }
 }

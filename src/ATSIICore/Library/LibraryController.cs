@@ -75,7 +75,7 @@ namespace ATSIICore.Library
         {
             if (m_model.IsItemSelectionListSelected)
             {
-                string strCurrentName = (string)m_model.GetItemNames()[m_model.ItemListIndex];
+                string strCurrentName = SelectedItemName();
                 FrmEditName frmEditName = new FrmEditName();
                 frmEditName.ItemName = strCurrentName;
                 frmEditName.TitleText = string.Format("Rename {0}", m_model.GetLibraryType());
@@ -116,7 +116,7 @@ namespace ATSIICore.Library
         /// <summary>Reloads the list, keeping the selected item selected.</summary>
         protected void ReloadSelectionList()
         {
-            ReloadSelectionList(m_model.IsItemSelectionListSelected ? (string)m_model.GetItemNames()[m_model.ItemListIndex] : null);
+            ReloadSelectionList(m_model.IsItemSelectionListSelected ? SelectedItemName() : null);
         }
 
         /// <summary>Reloads the list and selects the item of the given name.</summary>
@@ -136,7 +136,12 @@ namespace ATSIICore.Library
             m_actionsView.DuplicateEnabled = bSelected;
             m_actionsView.RenameEnabled = bSelected;
             m_actionsView.ExportEnabled = bSelected;
-            m_actionsView.DeleteEnabled = bSelected && m_model.CanRemoveLibraryItem((string)m_model.GetItemNames()[m_model.ItemListIndex]);
+            m_actionsView.DeleteEnabled = bSelected && m_model.CanRemoveLibraryItem(SelectedItemName());
+        }
+
+        private string SelectedItemName()
+        {
+            return (string)m_model.GetItemNames()[m_model.ItemListIndex];
         }
 
         private void OnCreateClicked()

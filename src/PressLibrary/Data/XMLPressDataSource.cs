@@ -39,12 +39,7 @@ namespace PressLibrary.Data
 
         public override Press LoadPress(string name)
         {
-            XmlElement e = Find(Load(), name);
-            if (e == null)
-            {
-                throw new ApplicationException(string.Format("Press [ {0} ] not found in {1}", name, m_strFileName));
-            }
-
+            XmlElement e = FindOrThrow(Load(), name);
             return PressFactory.Create(name,
                                        e.GetAttribute("Comments"),
                                        (EPressType)Enum.Parse(typeof(EPressType), e.GetAttribute("Type")),
@@ -90,12 +85,7 @@ namespace PressLibrary.Data
         public override void RemovePress(string name)
         {
             XmlDocument doc = Load();
-            XmlElement e = Find(doc, name);
-            if (e == null)
-            {
-                throw new ApplicationException(string.Format("Press [ {0} ] not found in {1}", name, m_strFileName));
-            }
-            doc.DocumentElement.RemoveChild(e);
+            doc.DocumentElement.RemoveChild(FindOrThrow(doc, name));
             doc.Save(m_strFileName);
         }
 
@@ -134,6 +124,16 @@ namespace PressLibrary.Data
             XmlDocument doc = new XmlDocument();
             doc.AppendChild(doc.CreateElement("Presses"));
             return doc;
+        }
+
+        private XmlElement FindOrThrow(XmlDocument doc, string name)
+        {
+            XmlElement e = Find(doc, name);
+            if (e == null)
+            {
+                throw new ApplicationException(string.Format("Press [ {0} ] not found in {1}", name, m_strFileName));
+            }
+            return e;
         }
 
         private static XmlElement Find(XmlDocument doc, string name)

@@ -175,14 +175,14 @@ namespace PressEditor
         protected ArrayList GetTPressInkWellInfoWithTumbler(bool bNormalPerfecting)
         {
             ArrayList vectorInfo = new ArrayList();
-            // the way tumbler is handled, it can only handle <= 17 inkwells
+            // the way tumbler is handled, it can only handle <= 16 inkwells
             // any more than that and it gets cut off.  By making iTopNumInkUnits atleast zero
-            // we can make the rest of the for loops below work fine and handle only the first 17
-            int iTopNumInkUnits = Math.Max(m_press.GetInkUnits() - 17, 0);
+            // we can make the rest of the for loops below work fine and handle only the first 16
+            int iTopNumInkUnits = Math.Max(m_press.GetInkUnits() - 16, 0);
             int iBottomNumInkUnits = iTopNumInkUnits;
 
             int iNumValues = m_press.GetInkUnits() - iBottomNumInkUnits;
-            for (int i = iBottomNumInkUnits; i < iNumValues; i++)
+            for (int i = 0; i < iNumValues; i++)
             {
                 TPressInkWellInfo newInkInfo = new TPressInkWellInfo();
                 newInkInfo.m_iInkWellNum = i + 1;

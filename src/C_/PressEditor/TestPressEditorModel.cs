@@ -38,6 +38,10 @@ namespace PressEditor
             PressEditorModel model = Model(EPressType.ePressTypePerfecting, 5, 2);
             model.SetTumblerLocation(4);
             Assert.AreEqual("1T 2T 3T 4T 5B", Layout(model.GetTPressInkWellInfo()));
+
+            // a press of more ink units than the editor shows keeps its first sixteen
+            Assert.AreEqual("1T 2T 3T 4T 5T 6T 7T 8T 9T 10T 11B 12B 13B 14B 15B 16B",
+                            Layout(Model(EPressType.ePressTypePerfecting, 20, 10).GetTPressInkWellInfo()));
         }
 
         [Test]

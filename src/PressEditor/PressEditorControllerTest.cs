@@ -330,9 +330,9 @@ namespace PressEditor
                     set { m_eTopZoneLocation = value; }
                 }
 
-                public override void SetNumberOfInks(decimal iNumberOfZones)
+                public override void SetNumberOfInks(decimal iNumberOfInks)
                 {
-                    m_iNumberOfInks = iNumberOfZones;
+                    m_iNumberOfInks = iNumberOfInks;
                 }
             }
 

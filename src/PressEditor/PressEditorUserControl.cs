@@ -60,18 +60,18 @@ namespace PressEditor
 		{
 			return Convert.ToInt32( m_btnTotalNumberOfInks.NumericTextValue );
 		}
-		public virtual void SetNumberOfInks( decimal iNumberOfZones )
+		public virtual void SetNumberOfInks( decimal iNumberOfInks )
 		{
-			m_btnTotalNumberOfInks.NumericTextValue = iNumberOfZones.ToString();
+			m_btnTotalNumberOfInks.NumericTextValue = iNumberOfInks.ToString();
 		}
 		public void SetMinZones( int iMinZones )
 		{
 			m_btnNumberOfZones.MinValue = iMinZones;
 		}
-		public void SetMaxZoneWidth( int iMaxZone, IUnit unit )
+		public void SetMaxZoneWidth( int iMaxZoneWidth, IUnit unit )
 		{
 			unit = UnitSystem.GetSystemUnit();		
-			float fMax = (float)( ( new Length( iMaxZone, Millimeter.Self ) ).getValueAs( unit ) );
+			float fMax = (float)( ( new Length( iMaxZoneWidth, Millimeter.Self ) ).getValueAs( unit ) );
 			m_btnZoneWidth.MaxValue = fMax;
 			m_btnAlleyZoneWidth.MaxValue = fMax;
 		}

@@ -15,7 +15,7 @@ namespace PressEditor
     private IPressInformationView     view;
     private IPressInformationModel    model;
 
-    private IEventRaiser                   nextButtonClickedEventHandlerRaiser;
+    private IEventRaiser                   advanceToNextPageEventRaiser;
     private IEventRaiser                   eNextButtonClickedEventHandlerRaiser;
 
 
@@ -28,7 +28,7 @@ namespace PressEditor
 
 
       view.NextButtonClickedEvent   += null; eNextButtonClickedEventHandlerRaiser = LastCall.IgnoreArguments().GetEventRaiser();
-      model.AdvanceToNextPageEvent  += null; nextButtonClickedEventHandlerRaiser  = LastCall.IgnoreArguments().GetEventRaiser();
+      model.AdvanceToNextPageEvent  += null; advanceToNextPageEventRaiser         = LastCall.IgnoreArguments().GetEventRaiser();
 
     }
 
@@ -59,7 +59,7 @@ namespace PressEditor
       view.DialogResult = DialogResult.OK;
       PrepareToPlay();
 
-      nextButtonClickedEventHandlerRaiser.Raise();
+      advanceToNextPageEventRaiser.Raise();
     }
 
     [Test]

@@ -89,7 +89,7 @@ namespace PressEditor
 
         public virtual decimal MaxInkUnits
         {
-            get { return Convert.ToDecimal(m_pressEditorUserControl.MaxInkUnits); }
+            get { return m_pressEditorUserControl.MaxInkUnits; }
             set { m_pressEditorUserControl.MaxInkUnits = value; }
         }
 

@@ -84,7 +84,7 @@ namespace PressLibrary.UI {
 			if(!IsItemSelectionListSelected)
 				throw new ApplicationException( ResourceBundlePressLibrary.GetResourceBundlePressLibrary().GetString ("NoPressSelected") );
 			
-			return m_pressDataSource.LoadPress((string)((ArrayList)GetItemNames())[ItemListIndex]);
+			return m_pressDataSource.LoadPress((string)GetItemNames()[ItemListIndex]);
 		}
 
 		public virtual Press[] GetPresses(string fName)

@@ -122,7 +122,7 @@ namespace PressLibrary.UI
             FrmPressEditor formPressEditor = new FrmPressEditor();
 
             KeyWidthsModel keyWidthsModel = new KeyWidthsModel(!_configurationSettings.IsBelreroApplication());
-            ((IKeyWidthsModel) keyWidthsModel).Initialize(Convert.ToDecimal(modelPressEditor.Press.ZoneWidth), Convert.ToDecimal(modelPressEditor.Press.AlleyZoneWidth));
+            keyWidthsModel.Initialize(Convert.ToDecimal(modelPressEditor.Press.ZoneWidth), Convert.ToDecimal(modelPressEditor.Press.AlleyZoneWidth));
             new KeyWidths.KeyWidthsPresenter(keyWidthsModel, formPressEditor.m_pressEditorUserControl);
 
             ((PressLibraryShower)m_shower).PopupPressEditor(formPressEditor, modelPressEditor, _inkWellsCalculator, _iMaxZones, _iMinZones, _iMaxZoneWidth, _iMinZoneWidth, _unit, ApplicationOptions.MaximumNumberOfSupportedInkwells(press.GetPressType()));
